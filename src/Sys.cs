@@ -28,9 +28,16 @@ namespace Cthulhu_Saves_the_World
         }
     }
 
+    class InputModes
+    {
+        public int CONTROLLER = 0;
+        public int KEYBOARD = 1;
+    }
+
     class Sys
     {
         public int lastcontrolmethod;
+        public InputModes inputmode = new InputModes();
         public bool escaped = false;
         public bool bestiarysanity;
         public int whichcontrolcustomize;

@@ -7,7 +7,7 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 namespace Cthulhu_Saves_the_World
 {
-    class Dungeon1
+    partial class Dungeon1
     {
         static int TileWidth = 48;
         static int TileHeight = 48;

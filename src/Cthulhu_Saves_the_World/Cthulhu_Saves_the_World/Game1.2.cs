@@ -12,17 +12,6 @@ namespace Cthulhu_Saves_the_World
     /// </summary>
     public partial class Game1 : Microsoft.Xna.Framework.Game
     {
-        SpriteBatch spriteBatch;
-        SpriteFont font;
-        public Texture2D SpCurrentMapA;
-        public Texture2D SpCurrentMapB;
-
-        TextBox myTextBox;
-        Character fakeChar;
-        Sys mySys;
-        quest myQuest;
-        Dungeon1 myDungeon;
-        Epitaph myEpitaph;
 
 
         // upper floor

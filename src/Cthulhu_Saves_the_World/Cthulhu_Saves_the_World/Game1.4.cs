@@ -13,9 +13,6 @@ namespace Cthulhu_Saves_the_World
     /// </summary>
     public partial class Game1 : Microsoft.Xna.Framework.Game
     {
-     ContentManager loadBattleBG;
-    
-     public Texture2D SpBattleBackground;
 
       public void LoadBattleBG(int whichBackground)
         {

@@ -1,0 +1,6 @@
+namespace Cthulhu_Saves_the_World
+{
+    class Data
+    {
+    }
+}
