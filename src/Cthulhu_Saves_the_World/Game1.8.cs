@@ -10,6 +10,22 @@ namespace Cthulhu_Saves_the_World
     {
         protected override void Update(GameTime gameTime)
         {
+            OldKeyboard = NewKeyboard;
+            NewKeyboard = Keyboard.GetState();
+            previousGamePadState = currentState;
+            if (mySys.controller < 4)
+                currentState = GamePad.GetState((PlayerIndex)mySys.controller);
+            else
+                currentState = GamePad.GetState(PlayerIndex.One);
+
+            UpdateGame();
+
+            base.Update(gameTime);
+        }
+
+        // one frame of the game's logic, on the keyboard and gamepad states that Update has read
+        public void UpdateGame()
+        {
             if (justStarting == 0)
             {
                 for (int i = 0; i < 50; i++)
@@ -35,14 +51,6 @@ namespace Cthulhu_Saves_the_World
                 justStarting = 1;
             }
 
-            OldKeyboard = NewKeyboard;
-            NewKeyboard = Keyboard.GetState();
-            previousGamePadState = currentState;
-            if (mySys.controller < 4)
-                currentState = GamePad.GetState((PlayerIndex)mySys.controller);
-            else
-                currentState = GamePad.GetState(PlayerIndex.One);
-
             if (mySys.musicOn && mySys.newSong != mySys.currentsong)
             {
                 MediaPlayer.Play(mySong[mySys.newSong]);
@@ -66,8 +74,6 @@ namespace Cthulhu_Saves_the_World
                         break;
                 }
             }
-
-            base.Update(gameTime);
         }
 
         // A control of the game: the default keys and buttons that DrawControls prints, or the custom ones.

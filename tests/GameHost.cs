@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+using Cthulhu_Saves_the_World;
+
+// One Game1 for the whole test run, made and driven on one thread of its own (MonoGame keeps
+// the first thread that touches it as its UI thread, and a second Game in one process loses sound).
+public class GameHost : IDisposable
+{
+    readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+    readonly Thread thread;
+    public Game1 Game;
+    public int FramesToTitle = -1;
+
+    public GameHost()
+    {
+        string saves = Path.Combine(Path.GetTempPath(), "cstw-tests-" + Environment.ProcessId);
+        if (Directory.Exists(saves))
+            Directory.Delete(saves, true);
+        Environment.SetEnvironmentVariable("CSTW_SAVE_DIR", saves);
+        thread = new Thread(() => { foreach (Action a in work.GetConsumingEnumerable()) a(); });
+        thread.Start();
+        Run(() =>
+        {
+            Game = new Game1();
+            for (int f = 0; f < 3000 && FramesToTitle < 0; f++)
+            {
+                Game.RunOneFrame();
+                if (Sys.mode == "Title" && Sys.modeint == 0 && Sys.VisualEffect == 0 && Sys.currentsong == 9)
+                    FramesToTitle = f;
+            }
+        });
+    }
+
+    // runs a test's body on the game's thread
+    public void Run(Action body)
+    {
+        Exception error = null;
+        using (ManualResetEventSlim done = new ManualResetEventSlim())
+        {
+            work.Add(() =>
+            {
+                try { body(); }
+                catch (Exception e) { error = e; }
+                done.Set();
+            });
+            done.Wait();
+        }
+        if (error != null)
+            throw new Exception(error.Message, error);
+    }
+
+    public T Field<T>(string name)
+    {
+        return (T)typeof(Game1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Game);
+    }
+
+    public void SetField(string name, object value)
+    {
+        typeof(Game1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(Game, value);
+    }
+
+    internal Sys Sys { get { return Field<Sys>("mySys"); } }
+
+    // a key pressed as the player presses it: down for one update of the game, then the frames that follow
+    public void Press(Keys key, int frames = 2)
+    {
+        SetField("OldKeyboard", new KeyboardState());
+        SetField("NewKeyboard", new KeyboardState(key));
+        Game.UpdateGame();
+        SetField("OldKeyboard", new KeyboardState(key));
+        SetField("NewKeyboard", new KeyboardState());
+        Frames(frames);
+    }
+
+    public void Frames(int n)
+    {
+        for (int i = 0; i < n; i++)
+            Game.RunOneFrame();
+    }
+
+    public void Dispose()
+    {
+        work.Add(() => Game.Dispose());
+        work.CompleteAdding();
+        thread.Join();
+    }
+}
+
+[CollectionDefinition("Game")]
+public class GameCollection : ICollectionFixture<GameHost>
+{
+}
