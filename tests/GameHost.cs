@@ -64,7 +64,27 @@ public class GameHost : IDisposable
         typeof(Game1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(Game, value);
     }
 
+    public object Call(string method, params object[] args)
+    {
+        return typeof(Game1).GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
+            Array.ConvertAll(args, a => a.GetType()), null).Invoke(Game, args);
+    }
+
     internal Sys Sys { get { return Field<Sys>("mySys"); } }
+    internal quest Quest { get { return Field<quest>("myQuest"); } }
+    internal Menu Menu { get { return Field<Menu[]>("myMenu")[Sys.currentmenu]; } }
+    internal TextBox Text { get { return Field<TextBox>("myTextBox"); } }
+
+    // back on the title screen, after the sequence, and through "press start" to the main menu
+    public void ToTitleMenu()
+    {
+        Sys.mode = "Title";
+        Sys.modeint = 0;
+        Sys.VisualEffect = 0;
+        Sys.canMove = true;
+        Sys.currentmenu = 0;
+        Press(Keys.Enter);
+    }
 
     // a key pressed as the player presses it: down for one update of the game, then the frames that follow
     public void Press(Keys key, int frames = 2)

@@ -1,4 +1,3 @@
-using System.Reflection;
 using Xunit;
 using Cthulhu_Saves_the_World;
 
@@ -10,12 +9,6 @@ public class MapTests
     public MapTests(GameHost host)
     {
         this.host = host;
-    }
-
-    void Call(string method, params object[] args)
-    {
-        typeof(Game1).GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
-            System.Array.ConvertAll(args, a => a.GetType()), null).Invoke(host.Game, args);
     }
 
     [Fact]
@@ -33,9 +26,9 @@ public class MapTests
                 host.Sys.mode = "Map";
                 host.Sys.controlmode = "Move";
                 myQuest.story = 1;
-                Call("SetLocation", m, dungeon.mapwidth[m] / 2, dungeon.mapheight[m] / 2);
-                Call("LoadNewMap");
-                Call("SwitchMap");
+                host.Call("SetLocation", m, dungeon.mapwidth[m] / 2, dungeon.mapheight[m] / 2);
+                host.Call("LoadNewMap");
+                host.Call("SwitchMap");
                 host.Frames(1);
                 Assert.Equal(m, myQuest.map);
                 Assert.Equal(dungeon.mapheight[m] / 2, myQuest.cordinates[0]);

@@ -1,6 +1,7 @@
 #!/usr/bin/python3
 # Makes the placeholder Content/ of the game: every asset that src/ loads, as an .xnb that MonoGame reads.
-# Textures are blank (1x1, transparent; the UI pixels and gradients a flat colour; the sprite sheet grey),
+# Textures are blank (1x1, transparent; the UI pixels, gradients, sprite and monster sheets and reticles a flat
+# colour; the three pointers a plain 16x16 square),
 # sounds and songs are silent, the intro movie is a 3-second stand-in (stubs/Video.cs), and the font
 # "Font/PF Tempesta Seven Extended Bold" is rasterised from Debian's DejaVu Sans Bold.
 # Needs Debian's python3-pil, fonts-dejavu-core and vorbis-tools. Run from the repository root.
@@ -41,10 +42,19 @@ COLOURS = {
     "User Interface/GrayGradiant": (48, 48, 56, 255),
     "User Interface/BlueGradiant": (24, 32, 96, 255),
     "Alive Stuff/SpriteSheet26": (160, 160, 160, 255),
+    "User Interface/reticle1a": (255, 220, 0, 255),
+    "User Interface/reticle1b": (255, 160, 0, 255),
 }
+# drawn at their own size: a plain square keeps the cursors visible
+POINTERS = ["User Interface/MenuSelectArrow", "User Interface/Title Menu/swordPointer", "User Interface/downarrow"]
 
 def texture(name):
-    rgba = bytes(COLOURS.get(name, (0, 0, 0, 0)))
+    if name in POINTERS:
+        return xnb(["Microsoft.Xna.Framework.Content.Texture2DReader"], texture_body(16, 16, bytes([255] * 4 * 256)))
+    if name.startswith("Alive Stuff/Monsters/") and "hadow" not in name:
+        rgba = bytes((128, 32, 32, 255))
+    else:
+        rgba = bytes(COLOURS.get(name, (0, 0, 0, 0)))
     return xnb(["Microsoft.Xna.Framework.Content.Texture2DReader"], texture_body(1, 1, rgba))
 
 def sound():

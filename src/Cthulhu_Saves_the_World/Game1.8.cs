@@ -67,6 +67,7 @@ namespace Cthulhu_Saves_the_World
                 switch (mySys.mode)
                 {
                     case "Title":
+                        TitleInput();
                         break;
                     case "Map":
                         break;
