@@ -97,6 +97,27 @@ public class GameHost : IDisposable
         Frames(frames);
     }
 
+    // a new game on Normal, its opening played through to walking on the Beach Cliffs
+    public void NewGameWalking()
+    {
+        ToTitleMenu();
+        Press(Keys.Enter);
+        Press(Keys.Enter);
+        for (int i = 0; i < 100 && Sys.controlmode != "Move"; i++)
+            Press(Keys.Enter);
+    }
+
+    // the hero placed on a cell of the current map, facing 0 down, 1 up, 2 left, 3 right
+    public void Place(int col, int row, int facing)
+    {
+        Quest.cordinates[1] = col;
+        Quest.cordinates[0] = row;
+        Living hero = Field<Living[]>("myLiving")[0];
+        hero.coordinates[0] = col;
+        hero.coordinates[1] = row;
+        hero.facing = facing;
+    }
+
     public void Frames(int n)
     {
         for (int i = 0; i < n; i++)

@@ -3816,7 +3816,7 @@ namespace Cthulhu_Saves_the_World
                                     {
                                         if (MySettings.usecustomcontrollercontrols)
                                         {
-                                            myTextBox.custombuttons[0] = "the " + System.Convert.ToString(MySettings.CustomQuitMenu) + " button";
+                                            myTextBox.custombuttons[0] = "the " + System.Convert.ToString(MySettings.CustomXQuitMenu) + " button";
                                         }
                                         else
                                         {

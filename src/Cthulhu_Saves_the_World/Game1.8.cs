@@ -70,6 +70,7 @@ namespace Cthulhu_Saves_the_World
                         TitleInput();
                         break;
                     case "Map":
+                        MapInput();
                         break;
                     case "Battle":
                         break;

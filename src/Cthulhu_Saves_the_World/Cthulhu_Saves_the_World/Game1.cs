@@ -14,19 +14,29 @@ namespace Cthulhu_Saves_the_World
         {
             bool blocktest = false;
             int atype = 0;
+            int row = myQuest.cordinates[0];
+            int col = myQuest.cordinates[1];
             switch (direction)
             {
                 case "Left": 
+                    col--;
                     break;
                 case "Right":
+                    col++;
                     break;
                 case "Up":
+                    row--;
                     break;
                 case "Down":
+                    row++;
                     break;
                 default:
                     break;
             }
+            if (row >= 0 && col >= 0 && row < myDungeon.mapheight[myQuest.map] && col < myDungeon.mapwidth[myQuest.map])
+                atype = myDungeon.uppermap[myQuest.map][row, col];
+            // the upper floor can be walked where it has a tile
+            blocktest = atype != 0;
             return blocktest;
         }
         public Keys InttoKeys(int whichkey)
