@@ -15,6 +15,9 @@ namespace Cthulhu_Saves_the_World
                 case "Talk":
                     TalkInput();
                     break;
+                case "Menu":
+                    MenuInput();
+                    break;
             }
         }
 
@@ -75,6 +78,11 @@ namespace Cthulhu_Saves_the_World
                 }
                 if (testx >= 0 && testy >= 0 && testx < myDungeon.mapwidth[myQuest.map] && testy < myDungeon.mapheight[myQuest.map])
                     ACheckForEvent(testx, testy);
+                return;
+            }
+            if (CheckControl("Menu", false))
+            {
+                PauseMenu();
                 return;
             }
             if (CheckControl("Quit", false))

@@ -1,0 +1,146 @@
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+using Cthulhu_Saves_the_World;
+
+[Collection("Game")]
+public class PauseMenuTests
+{
+    readonly GameHost host;
+
+    public PauseMenuTests(GameHost host)
+    {
+        this.host = host;
+    }
+
+    void OpenPauseItem(int downs)
+    {
+        host.Press(Keys.Tab);
+        for (int i = 0; i < downs; i++)
+            host.Press(Keys.Down);
+        host.Press(Keys.Enter);
+    }
+
+    [Fact]
+    public void TheMenuKeyOpensThePauseScreenAndCancelReturnsToWalking()
+    {
+        host.Run(() =>
+        {
+            host.NewGameWalking();
+            host.Press(Keys.Tab);
+            Assert.Equal("Menu", host.Sys.controlmode);
+            Assert.Equal(0, host.Sys.modeint);
+            Assert.Equal("Status", host.Menu.choices[0]);
+            host.Press(Keys.X);
+            Assert.Equal("Move", host.Sys.controlmode);
+        });
+    }
+
+    [Fact]
+    public void StatusPagesTurnWithLeftAndRight()
+    {
+        host.Run(() =>
+        {
+            host.NewGameWalking();
+            OpenPauseItem(0);
+            Assert.Equal(7, host.Sys.modeint);
+            Assert.Equal("Cthulhu", host.Menu.choices[0]);
+            host.Press(Keys.Right);
+            Assert.Equal(8, host.Sys.modeint);
+            host.Press(Keys.Right);
+            host.Press(Keys.Right);
+            Assert.Equal(11, host.Sys.modeint);
+            host.Press(Keys.Right);
+            Assert.Equal(7, host.Sys.modeint);
+            host.Press(Keys.X);
+            Assert.Equal(0, host.Sys.modeint);
+        });
+    }
+
+    [Fact]
+    public void AWeaponEquippedChangesTheStatsAndTheCounts()
+    {
+        host.Run(() =>
+        {
+            host.NewGameWalking();
+            Character cthulhu = host.Field<Character[]>("myChar")[0];
+            host.Quest.equipmentWep[2] = 1;
+            OpenPauseItem(2);
+            Assert.Equal(12, host.Sys.modeint);
+            host.Press(Keys.Enter);
+            host.Press(Keys.Enter);
+            Assert.Equal(14, host.Sys.modeint);
+            Assert.Equal("Iron Sword", host.Menu.choices[0]);
+            host.Press(Keys.Enter);
+            Assert.Equal(2, cthulhu.WeaponNumber);
+            Assert.Equal("Iron Sword", cthulhu.WeaponName);
+            Assert.Equal(40, cthulhu.StrPower);
+            Assert.Equal(0, host.Quest.equipmentWep[2]);
+        });
+    }
+
+    [Fact]
+    public void FightStartsABattleOnTheNextStep()
+    {
+        host.Run(() =>
+        {
+            host.NewGameWalking();
+            host.Place(60, 80, 0);
+            OpenPauseItem(1);
+            Assert.True(host.Sys.forcebattle);
+            Assert.Equal("Move", host.Sys.controlmode);
+            host.Press(Keys.Down, 14);
+            Assert.Equal(3, host.Sys.VisualEffect);
+        });
+    }
+
+    [Fact]
+    public void TeleportWarpsToAVisitedTownOrSaysThereIsNone()
+    {
+        host.Run(() =>
+        {
+            host.NewGameWalking();
+            OpenPauseItem(4);
+            Assert.Equal("Talk", host.Sys.controlmode);
+            Assert.Equal("You have not visited any towns yet.", host.Text.line[0]);
+            host.Press(Keys.Enter);
+            host.Quest.canTeleport[0] = true;
+            OpenPauseItem(4);
+            Assert.Equal("Miskatonia", host.Menu.choices[0]);
+            host.Press(Keys.Enter, 40);
+            Assert.Equal(9, host.Quest.map);
+        });
+    }
+
+    [Fact]
+    public void ASaveIsWrittenAndLoadsBackWithItsMapPlaceGoldAndParty()
+    {
+        host.Run(() =>
+        {
+            host.NewGameWalking();
+            host.Place(70, 85, 0);
+            host.Quest.gold = 77;
+            host.Quest.party[1] = 1;
+            OpenPauseItem(3);
+            Assert.Equal(3, host.Sys.modeint);
+            host.Press(Keys.Down);
+            host.Press(Keys.Enter);
+            Assert.Equal(5, host.Sys.modeint);
+            Assert.Equal("Save successfully created!", host.Text.line[0]);
+            host.Press(Keys.Enter);
+            Assert.Equal("Move", host.Sys.controlmode);
+
+            host.Quest.gold = 0;
+            host.ToTitleMenu();
+            host.Press(Keys.Down);
+            host.Press(Keys.Enter);
+            host.Press(Keys.Down);
+            host.Press(Keys.Enter);
+            Assert.Equal("Map", host.Sys.mode);
+            Assert.Equal(1, host.Quest.map);
+            Assert.Equal(70, host.Quest.cordinates[1]);
+            Assert.Equal(85, host.Quest.cordinates[0]);
+            Assert.Equal(77, host.Quest.gold);
+            Assert.Equal(1, host.Quest.party[1]);
+        });
+    }
+}
