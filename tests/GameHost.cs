@@ -118,6 +118,43 @@ public class GameHost : IDisposable
         hero.facing = facing;
     }
 
+    // frames until the game reaches a state, as many as it takes up to a limit
+    public void FramesUntil(Func<bool> state, int limit = 600)
+    {
+        for (int i = 0; i < limit && !state(); i++)
+            Game.RunOneFrame();
+    }
+
+    // a random battle in the first beach cave: Fight on the pause menu, one step, then the battle opens
+    public void StartFight()
+    {
+        NewGameWalking();
+        Call("SetLocation", 3, 30, 40);
+        Call("LoadNewMap");
+        Call("SwitchMap");
+        Place(30, 40, 0);
+        Press(Keys.Tab);
+        Press(Keys.Down);
+        Press(Keys.Enter);
+        Press(Keys.Down, 14);
+        FramesUntil(() => Sys.mode == "Battle" && Sys.round == 1 && Sys.VisualEffect == 0);
+    }
+
+    // the battle's monsters replaced by the given ones, each ready to be targeted
+    public void Monsters(params int[] which)
+    {
+        Monster[] monsters = Field<Monster[]>("myMonster");
+        for (int m = 0; m < 12; m++)
+        {
+            monsters[m].Reset();
+            if (m < which.Length)
+            {
+                monsters[m].CreateMonster(which[m]);
+                monsters[m].coordinate = 300 + 200 * m;
+            }
+        }
+    }
+
     public void Frames(int n)
     {
         for (int i = 0; i < n; i++)

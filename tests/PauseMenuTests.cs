@@ -79,12 +79,19 @@ public class PauseMenuTests
     }
 
     [Fact]
-    public void FightStartsABattleOnTheNextStep()
+    public void FightStartsABattleOnTheNextStepWhereMonstersRoam()
     {
         host.Run(() =>
         {
             host.NewGameWalking();
             host.Place(60, 80, 0);
+            OpenPauseItem(1);
+            Assert.False(host.Sys.forcebattle);
+            host.Press(Keys.X);
+            host.Call("SetLocation", 3, 30, 40);
+            host.Call("LoadNewMap");
+            host.Call("SwitchMap");
+            host.Place(30, 40, 0);
             OpenPauseItem(1);
             Assert.True(host.Sys.forcebattle);
             Assert.Equal("Move", host.Sys.controlmode);

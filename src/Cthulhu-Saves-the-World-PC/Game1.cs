@@ -728,7 +728,7 @@ namespace Cthulhu_Saves_the_World
                         {
                             using (BinaryReader reader = new BinaryReader(stream))
                             {
-                                for (int i = 0; i < 20; i++)
+                                for (int i = 0; i < 40; i++)
                                 {
                                    myTempEpitaph.achievements[i] = reader.ReadInt32();
                                 }
@@ -739,14 +739,14 @@ namespace Cthulhu_Saves_the_World
                     }
                     else
                     {
-                        for (int i = 0; i < 20; i++)
+                        for (int i = 0; i < 40; i++)
                         {
                             myTempEpitaph.achievements[i] = 0;
                         }
                         myTempEpitaph.topscore = 0;
                     }
 
-                    for (int i = 0; i < 20; i++)
+                    for (int i = 0; i < 40; i++)
                     {
                         if (myEpitaph.achievements[i] == 1)
                         {
@@ -766,7 +766,7 @@ namespace Cthulhu_Saves_the_World
                     {
                         using (BinaryWriter writer = new BinaryWriter(stream))
                         {
-                            for (int i = 0; i < 20; i++)
+                            for (int i = 0; i < 40; i++)
                             {
                                 writer.Write((Int32)myTempEpitaph.achievements[i]);
                             }

@@ -84,8 +84,11 @@ namespace Cthulhu_Saves_the_World
                                 mySys.modeint = 7;
                                 break;
                             case "Fight":
-                                mySys.forcebattle = true;
-                                BackToWalking();
+                                if (mySys.whichreputation != 999)
+                                {
+                                    mySys.forcebattle = true;
+                                    BackToWalking();
+                                }
                                 break;
                             case "Equipment":
                                 PartyMenu();

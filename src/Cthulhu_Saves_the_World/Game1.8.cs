@@ -73,6 +73,7 @@ namespace Cthulhu_Saves_the_World
                         MapInput();
                         break;
                     case "Battle":
+                        BattleInput();
                         break;
                 }
             }
@@ -183,12 +184,19 @@ namespace Cthulhu_Saves_the_World
             }
         }
 
-        // the live monsters of one kind form a group, in the order they first appear
+        // the living monsters of one kind form a group, in the order they first appear
         public void DetermineMonsterGroups()
         {
+            for (int g = 0; g < 12; g++)
+            {
+                myBattle.groupname[g] = "";
+                myBattle.groupsize[g] = 0;
+                for (int p = 0; p < 12; p++)
+                    myBattle.grouplocations[g, p] = 99;
+            }
             for (int d = 0; d < 12; d++)
             {
-                if (myMonster[d].name != "")
+                if (myMonster[d].name != "" && myMonster[d].HP > 0)
                 {
                     int g = 0;
                     while (myBattle.groupname[g] != "" && myBattle.groupname[g] != myMonster[d].name)
