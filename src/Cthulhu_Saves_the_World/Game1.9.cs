@@ -59,6 +59,9 @@ namespace Cthulhu_Saves_the_World
                                 mySys.modeint = 3;
                                 DetermineSaveDescriptions();
                                 break;
+                            case 3:
+                                OptionsAndCredits();
+                                break;
                             case 4:
                                 Exit();
                                 break;
@@ -123,6 +126,14 @@ namespace Cthulhu_Saves_the_World
                         }
                         TitleDescription();
                     }
+                    break;
+                case 15:    // options and credits
+                case 16:
+                case 22:
+                case 25:
+                case 26:
+                case 29:
+                    OptionsInput();
                     break;
                 case 14:    // extra modes
                     if (MenuCursor())
