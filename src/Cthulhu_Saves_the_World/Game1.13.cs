@@ -237,13 +237,15 @@ namespace Cthulhu_Saves_the_World
             }
         }
 
-        // Title modeint 9: the credits scroll (issue 9 ships its lines)
+        // Title modeint 9: the credits scroll up from below the screen
         public void StartCredits()
         {
+            LoadCredits();
             myMenu[mySys.currentmenu].Reset();
-            myTextBox.ResetBox();
-            mySys.CameraY = -720;
-            mySys.CameraYMove = 1;
+            myTextBox.Change("", "Press confirm to return.");
+            FitBoxReal();
+            mySys.CameraY = 0;
+            mySys.CameraYMove = 2;
             mySys.modeint = 9;
         }
     }

@@ -59,6 +59,9 @@ namespace Cthulhu_Saves_the_World
                                 mySys.modeint = 3;
                                 DetermineSaveDescriptions();
                                 break;
+                            case 2:
+                                BonusesMenu();
+                                break;
                             case 3:
                                 OptionsAndCredits();
                                 break;
@@ -134,6 +137,15 @@ namespace Cthulhu_Saves_the_World
                 case 26:
                 case 29:
                     OptionsInput();
+                    break;
+                case 8:     // bonuses and credits
+                case 9:
+                case 27:
+                case 28:
+                case 50:
+                case 51:
+                case 52:
+                    BonusesInput();
                     break;
                 case 14:    // extra modes
                     if (MenuCursor())
