@@ -256,6 +256,12 @@ namespace Cthulhu_Saves_the_World
                         BackToWalking();
                     }
                     break;
+                case 17:    // the shop
+                case 18:
+                case 19:
+                case 20:
+                    ShopInput();
+                    break;
                 case 2:     // messages: saved, or a storage error
                 case 5:
                 case 29:
