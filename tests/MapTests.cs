@@ -1,3 +1,4 @@
+using Microsoft.Xna.Framework.Input;
 using Xunit;
 using Cthulhu_Saves_the_World;
 
@@ -158,6 +159,90 @@ public class WalkingTests
             host.Press(Microsoft.Xna.Framework.Input.Keys.Escape);
             Assert.Equal("Title", host.Sys.mode);
             Assert.Equal(0, host.Sys.modeint);
+        });
+    }
+}
+
+[Collection("Game")]
+public class TerrainTests
+{
+    readonly GameHost host;
+
+    public TerrainTests(GameHost host)
+    {
+        this.host = host;
+    }
+
+    void Enter(int map, int col, int row)
+    {
+        host.Call("SetLocation", map, col, row);
+        host.Call("LoadNewMap");
+        host.Call("SwitchMap");
+        host.Sys.stepsToBattle = 999;
+        host.Place(col, row, 0);
+    }
+
+    [Fact]
+    public void WithADragonInThePartyTheHeroFliesOverWhatBlocksAndLands()
+    {
+        host.Run(() =>
+        {
+            host.NewGameWalking();
+            Enter(2, 30, 30);
+            host.Field<Obstructions>("myObstruction").map[2][30, 29] = 1;
+            host.Press(Keys.LeftControl);
+            Assert.Equal(0, host.Sys.ascendingstatus);
+            host.Field<Character[]>("myChar")[6].IsInParty = true;
+            host.Press(Keys.LeftControl, 0);
+            for (int i = 0; i < 15; i++)
+                host.Game.UpdateGame();
+            Assert.Equal(2, host.Sys.ascendingstatus);
+            host.Press(Keys.Left, 13);
+            Assert.Equal(29, host.Quest.cordinates[1]);
+            host.Press(Keys.Left, 13);
+            host.Press(Keys.LeftControl, 0);
+            for (int i = 0; i < 15; i++)
+                host.Game.UpdateGame();
+            Assert.Equal(0, host.Sys.ascendingstatus);
+            host.Press(Keys.Right, 13);
+            Assert.Equal(28, host.Quest.cordinates[1]);
+            host.Field<Obstructions>("myObstruction").map[2][30, 29] = 0;
+            host.Field<Character[]>("myChar")[6].IsInParty = false;
+        });
+    }
+
+    [Fact]
+    public void ABridgeTakesTheHeroOntoItsUpperFloorWhereOnlyUpperTilesCarryHim()
+    {
+        host.Run(() =>
+        {
+            host.NewGameWalking();
+            Dungeon1 dungeon = host.Field<Dungeon1>("myDungeon");
+            host.Place(60, 80, 3);
+            dungeon.map[1][80, 60] = 7;
+            dungeon.obstruction[dungeon.tilemap[1]][7] = 3;
+            dungeon.uppermap[1][80, 61] = 1;
+            host.Press(Keys.Right, 13);
+            Assert.Equal(1, host.Quest.floor);
+            Assert.Equal(61, host.Quest.cordinates[1]);
+            host.Press(Keys.Right, 13);
+            Assert.Equal(61, host.Quest.cordinates[1]);
+            dungeon.map[1][80, 60] = 0;
+            dungeon.uppermap[1][80, 61] = 0;
+            host.Quest.floor = 0;
+        });
+    }
+
+    [Fact]
+    public void AConveyorBeltMovesTheHeroWithoutAKey()
+    {
+        host.Run(() =>
+        {
+            host.NewGameWalking();
+            Enter(54, 67, 54);
+            host.Game.UpdateGame();
+            Assert.Equal("Down", host.Sys.scrolldirection);
+            Assert.True(host.Sys.OnConveyer);
         });
     }
 }

@@ -151,3 +151,47 @@ public class PauseMenuTests
         });
     }
 }
+
+[Collection("Game")]
+public class PillarTests
+{
+    readonly GameHost host;
+
+    public PillarTests(GameHost host)
+    {
+        this.host = host;
+    }
+
+    [Fact]
+    public void APillarOfLightChangesThePartyWhenMoreThanFourHaveJoined()
+    {
+        host.Run(() =>
+        {
+            host.NewGameWalking();
+            Character[] chars = host.Field<Character[]>("myChar");
+            for (int i = 0; i < 6; i++)
+                chars[i].IsInParty = true;
+            host.Call("SaveSpot");
+            Assert.Equal(1, host.Sys.modeint);
+            host.Press(Keys.Down);
+            host.Press(Keys.Enter);
+            Assert.Equal(25, host.Sys.modeint);
+            Assert.Equal("Cthulhu", host.Menu.choices[0]);
+            host.Press(Keys.Enter);
+            host.Press(Keys.Down);
+            host.Press(Keys.Down);
+            host.Press(Keys.Enter);
+            host.Press(Keys.X);
+            for (int i = 0; i < 3; i++)
+                host.Press(Keys.Down);
+            host.Press(Keys.Enter);
+            for (int i = 0; i < 3; i++)
+                host.Press(Keys.Down);
+            host.Press(Keys.Enter);
+            Assert.Equal(25, host.Sys.modeint);
+            host.Press(Keys.Enter);
+            Assert.Equal("Move", host.Sys.controlmode);
+            Assert.Equal(new[] { 0, 4, 5, 1 }, host.Quest.party);
+        });
+    }
+}

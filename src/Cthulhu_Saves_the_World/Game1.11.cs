@@ -53,6 +53,7 @@ namespace Cthulhu_Saves_the_World
 
         public void BackToWalking()
         {
+            atpillar = false;
             myMenu[mySys.currentmenu].Reset();
             mySys.currentmenu = 0;
             if (myQuest.story == 105)
@@ -236,12 +237,47 @@ namespace Cthulhu_Saves_the_World
                         PauseMenu();
                     }
                     break;
-                case 1:     // Save / Cancel
+                case 1:     // Save / Cancel, at a pillar of light or at the end of the game
                     MenuCursor();
+                    atpillar = myQuest.story != 105;
                     if (CheckControl("Confirm", false) && choice == 0)
                         StorageDevice.BeginShowSelector(StorageDeviceSelectedreadAll, "GetDevice for Player One");
                     else if (CheckControl("Confirm", false) || CheckControl("Cancel", false))
-                        BackToWalking();
+                        PillarOrWalking();
+                    break;
+                case 25:    // a new party chosen at a pillar of light
+                    MenuCursor();
+                    if (CheckControl("Confirm", false))
+                    {
+                        int picked = myMenu[0].choiceids[choice];
+                        int k = 0;
+                        while (mySys.newparty[k] != 49) k++;
+                        mySys.newparty[k] = picked;
+                        mySys.availableforparty[picked] = false;
+                        if (k == 3 || !PartyChoices())
+                        {
+                            for (int i = 0; i < 4; i++)
+                                myQuest.party[i] = mySys.newparty[i];
+                            InitializePartyLocation();
+                            DetermineUnites();
+                            BackToWalking();
+                        }
+                    }
+                    else if (CheckControl("Cancel", false))
+                    {
+                        int k = 3;
+                        while (k >= 0 && mySys.newparty[k] == 49) k--;
+                        if (k < 0)
+                        {
+                            BackToWalking();
+                        }
+                        else
+                        {
+                            mySys.availableforparty[mySys.newparty[k]] = true;
+                            mySys.newparty[k] = 49;
+                            PartyChoices();
+                        }
+                    }
                     break;
                 case 3:     // the slot to save in
                     if (MenuCursor())
@@ -262,13 +298,62 @@ namespace Cthulhu_Saves_the_World
                 case 20:
                     ShopInput();
                     break;
-                case 2:     // messages: saved, or a storage error
-                case 5:
+                case 5:     // saved
+                    if (CheckControl("Confirm", false) || CheckControl("Cancel", false))
+                        PillarOrWalking();
+                    break;
+                case 2:     // a storage error
                 case 29:
                     if (CheckControl("Confirm", false) || CheckControl("Cancel", false))
                         BackToWalking();
                     break;
             }
+        }
+
+        bool atpillar = false;
+
+        // a pillar of light changes the party when more than four characters have joined (TextBox page 30)
+        public void PillarOrWalking()
+        {
+            int joined = 0;
+            for (int i = 0; i < 50; i++)
+            {
+                mySys.availableforparty[i] = myChar[i].IsInParty && myChar[i].name != "";
+                if (mySys.availableforparty[i]) joined++;
+            }
+            if (!atpillar || joined <= 4)
+            {
+                atpillar = false;
+                BackToWalking();
+                return;
+            }
+            atpillar = false;
+            for (int i = 0; i < 4; i++)
+                mySys.newparty[i] = 49;
+            mySys.currentmenu = 0;
+            mySys.controlmode = "Menu";
+            mySys.modeint = 25;
+            PartyChoices();
+            myTextBox.Change("", "Choose the members of your new party.");
+            FitBoxReal();
+        }
+
+        // the characters still to choose from; false when none is left
+        public bool PartyChoices()
+        {
+            myMenu[0].Reset();
+            int n = 0;
+            for (int i = 0; i < 50; i++)
+            {
+                if (mySys.availableforparty[i])
+                {
+                    myMenu[0].choices[n] = myChar[i].name;
+                    myMenu[0].choiceids[n++] = i;
+                }
+            }
+            myMenu[0].bottomChoice = Math.Max(0, n - 1);
+            myMenu[0].SetXY(180, 150);
+            return n > 0;
         }
 
         // the owned weapons or armour that a member can equip, their numbers in choiceids
