@@ -46,11 +46,7 @@ namespace Cthulhu_Saves_the_World
                         switch (choice)
                         {
                             case 0:
-                                myMenu[mySys.currentmenu].Reset();
-                                myMenu[mySys.currentmenu].UpDown("Normal", "Easy", "Hard", "Insanity", "Extra Modes");
-                                myMenu[mySys.currentmenu].SetXY(720, 110);
-                                mySys.modeint = 10;
-                                TitleDescription();
+                                TitleMenu(10, "Normal", "Easy", "Hard", "Insanity", "Extra Modes");
                                 break;
                             case 1:
                                 myMenu[mySys.currentmenu].Reset();
@@ -94,11 +90,7 @@ namespace Cthulhu_Saves_the_World
                     {
                         if (choice == 4)
                         {
-                            myMenu[mySys.currentmenu].Reset();
-                            myMenu[mySys.currentmenu].UpDown("Cthulhu's Angels", "Score Attack", "Highlander", "Cthulhu Regains Power");
-                            myMenu[mySys.currentmenu].SetXY(720, 110);
-                            mySys.modeint = 14;
-                            TitleDescription();
+                            TitleMenu(14, "Cthulhu's Angels", "Score Attack", "Highlander", "Cthulhu Regains Power");
                         }
                         else
                         {
@@ -119,15 +111,12 @@ namespace Cthulhu_Saves_the_World
                         if (mySys.modeint == 10)
                         {
                             StorageDevice.BeginShowSelector(StorageDeviceSelectedreadAll, "GetDevice for Player One");
+                            TitleDescription();
                         }
                         else
                         {
-                            myMenu[mySys.currentmenu].Reset();
-                            myMenu[mySys.currentmenu].UpDown("Cthulhu's Angels", "Score Attack", "Highlander", "Cthulhu Regains Power");
-                            myMenu[mySys.currentmenu].SetXY(720, 110);
-                            mySys.modeint = 14;
+                            TitleMenu(14, "Cthulhu's Angels", "Score Attack", "Highlander", "Cthulhu Regains Power");
                         }
-                        TitleDescription();
                     }
                     break;
                 case 15:    // options and credits
@@ -159,22 +148,24 @@ namespace Cthulhu_Saves_the_World
                             case 2: mySys.gamemode = 3; break;
                             case 3: mySys.gamemode = 4; break;
                         }
-                        myMenu[mySys.currentmenu].Reset();
-                        myMenu[mySys.currentmenu].UpDown("Normal", "Easy", "Hard", "Insanity");
-                        myMenu[mySys.currentmenu].SetXY(720, 110);
-                        mySys.modeint = 53;
-                        TitleDescription();
+                        TitleMenu(53, "Normal", "Easy", "Hard", "Insanity");
                     }
                     else if (CheckControl("Cancel", false))
                     {
-                        myMenu[mySys.currentmenu].Reset();
-                        myMenu[mySys.currentmenu].UpDown("Normal", "Easy", "Hard", "Insanity", "Extra Modes");
-                        myMenu[mySys.currentmenu].SetXY(720, 110);
-                        mySys.modeint = 10;
-                        TitleDescription();
+                        TitleMenu(10, "Normal", "Easy", "Hard", "Insanity", "Extra Modes");
                     }
                     break;
             }
+        }
+
+        // a title menu and its description
+        public void TitleMenu(int modeint, params string[] choices)
+        {
+            myMenu[mySys.currentmenu].Reset();
+            myMenu[mySys.currentmenu].UpDown(choices);
+            myMenu[mySys.currentmenu].SetXY(720, 110);
+            mySys.modeint = modeint;
+            TitleDescription();
         }
 
         // the text box under a title menu tells of the highlighted choice
