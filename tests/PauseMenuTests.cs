@@ -62,8 +62,13 @@ public class PauseMenuTests
         host.Run(() =>
         {
             host.NewGameWalking();
-            Character cthulhu = host.Field<Character[]>("myChar")[0];
+            Character[] chars = host.Field<Character[]>("myChar");
+            Character cthulhu = chars[0];
             host.Quest.equipmentWep[2] = 1;
+            // Umi is myChar[1]; myChar[10], also named Umi, is only Cthulhu's Angels' Umi
+            host.Quest.party[1] = 1;
+            chars[1].IsInParty = true;
+            host.Quest.equipmentArm[11] = 1;
             OpenPauseItem(2);
             Assert.Equal(12, host.Sys.modeint);
             host.Press(Keys.Enter);
@@ -75,6 +80,20 @@ public class PauseMenuTests
             Assert.Equal("Iron Sword", cthulhu.WeaponName);
             Assert.Equal(40, cthulhu.StrPower);
             Assert.Equal(0, host.Quest.equipmentWep[2]);
+            Assert.Equal(1, host.Quest.equipmentWep[1]);
+
+            host.Press(Keys.X);
+            host.Press(Keys.Down);
+            host.Press(Keys.Enter);
+            host.Press(Keys.Down);
+            host.Press(Keys.Enter);
+            Assert.Equal("Dress", host.Menu.choices[0]);
+            host.Press(Keys.Enter);
+            Assert.Equal("Dress", chars[1].ArmorName);
+            Assert.Equal(10, chars[1].DefPower);
+            Assert.Equal(10, chars[1].MDefPower);
+            Assert.Equal(0, chars[10].ArmorNumber);
+            Assert.Equal("Currently Equipped: Dress", host.Text.line[0]);
         });
     }
 

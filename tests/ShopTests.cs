@@ -58,6 +58,7 @@ public class ShopTests
             host.Press(Keys.Enter);
             Assert.Equal(60, host.Quest.gold);
             Assert.Equal(0, host.Quest.equipmentWep[1]);
+            Assert.Equal("You sold Sword!", host.Text.line[0]);
             Assert.Equal("", host.Menu.choices[0]);
 
             host.Press(Keys.X);

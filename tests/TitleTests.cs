@@ -63,7 +63,11 @@ public class TitleTests
             host.Press(Keys.Enter);
             Assert.Equal("Map", host.Sys.mode);
             Assert.Equal(1, host.Quest.map);
-            Assert.Equal("Cthulhu", host.Field<Character[]>("myChar")[0].name);
+            Character cthulhu = host.Field<Character[]>("myChar")[0];
+            Assert.Equal("Cthulhu", cthulhu.name);
+            Assert.Equal("Sword", cthulhu.WeaponName);
+            Assert.Equal("Tunic", cthulhu.ArmorName);
+            Assert.Equal(20, cthulhu.StrPower);
             Assert.Equal(49, host.Quest.party[1]);
             Assert.Equal(1, host.Sys.gamemode);
             Assert.Equal(1, host.Sys.difficulty);

@@ -43,7 +43,7 @@ namespace Cthulhu_Saves_the_World
             int member = 49;
             for (int p = 0; p < 50; p++)
             {
-                if (myChar[p].name == myMenu[0].myChoice)
+                if (myChar[p].name == myMenu[0].myChoice & member == 49)
                     member = p;
             }
             if (member == 1 & mySys.gamemode == 5)

@@ -74,8 +74,9 @@ namespace Cthulhu_Saves_the_World
                             myQuest.gold += fakeChar.EquipmentCost / 3;
                             owned[myMenu[1].choiceids[choice]]--;
                             SoBuyStuff.Play();
+                            string sold = myMenu[1].choices[choice];
                             ShopList(false, weapons);
-                            myTextBox.Change("", "You sold " + fakeChar.WeaponName + fakeChar.ArmorName + "!");
+                            myTextBox.Change("", "You sold " + sold + "!");
                             FitBoxReal();
                         }
                     }

@@ -209,6 +209,8 @@ namespace Cthulhu_Saves_the_World
             for (int i = 1; i < 4; i++)
                 myQuest.party[i] = 49;
             myChar[0].IsInParty = true;
+            myChar[0].WeaponNumber = 1;
+            myChar[0].ArmorNumber = 1;
             for (int i = 0; i < 8; i++)
                 myChar[i].EquipmentEffect(mySys.gamemode == 5);
 

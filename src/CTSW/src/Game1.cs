@@ -2712,7 +2712,7 @@ namespace Cthulhu_Saves_the_World
                                     useWeapon = 49;
                                     for (p = 0; p < 50; p++)
                                     {
-                                        if (myChar[p].name == myMenu[0].myChoice)
+                                        if (myChar[p].name == myMenu[0].myChoice & useWeapon == 49)
                                         {
                                             useWeapon = p;
                                         }
