@@ -353,7 +353,7 @@ namespace Cthulhu_Saves_the_World
 				case 52: { if(mySys.CommentaryOn){ myLiving[30].Set(57,26,48); } break; }
 				case 54:
 				{
-					if(mySys.canMove==true) { myLiving[30].Set(57,45,91); }
+					if(mySys.CommentaryOn){ myLiving[30].Set(57,45,91); }
 					ConveyerBeltAnimation(true);
 					break;
 				}
