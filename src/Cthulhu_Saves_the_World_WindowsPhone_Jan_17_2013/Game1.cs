@@ -52,11 +52,11 @@ namespace Cthulhu_Saves_the_World
                     myChar[myQuest.party[a]].EquipmentEffect(true);
                 } else { myChar[myQuest.party[a]].EquipmentEffect(false);  }
                 
-                if(myChar[myQuest.party[a]].HasPassive(5025) == true) 
+                for (int iii =0; iii < 4; iii++) 
                 {
-                    for (int iii =0; iii < 4; iii++) 
+                    if(myChar[myQuest.party[iii]].HasPassive(5025) == true) 
                     {
-                        myChar[myQuest.party[iii]].AddPersonalEffect(5025);
+                        myChar[myQuest.party[a]].AddPersonalEffect(5025);
                     }
                    
                 }
@@ -71,7 +71,7 @@ namespace Cthulhu_Saves_the_World
                 myMonster[a].MagKaja = 1;
                 myMonster[a].AgiKaja = 1;
                 myMonster[a].DefKaja = 1;
-                myMonster[a].DefKaja = 1;
+                myMonster[a].MDefKaja = 1;
                 myMonster[a].ClearAllPersonalEffect();
                 myMonster[a].Cure();
 
