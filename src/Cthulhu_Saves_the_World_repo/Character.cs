@@ -2679,7 +2679,7 @@ namespace Cthulhu_Saves_the_World
 			
 			if (Curse != 0)
 			{
-				effect_boost = (int)(effect_boost / 2.0f);
+				effect_boost = effect_boost / 2.0f;
 			}
 
 			true_def = (int)Math.Floor((double)true_def * effect_boost);
@@ -2767,7 +2767,7 @@ namespace Cthulhu_Saves_the_World
 				effect_boost = effect_boost + 0.75f;
 			}
 
-			if (Curse != 0) {effect_boost = (int)(effect_boost / 2.0f);}
+			if (Curse != 0) {effect_boost = effect_boost / 2.0f;}
 
 			truemdef = (int)Math.Floor((double)(truemdef * effect_boost));
 
