@@ -109,7 +109,8 @@ namespace Cthulhu_Saves_the_World
 
         public void AddMonsters(int whichmonster, int minimum, int maximum)
         {
-            for (int a = 0; a < rand.Next(minimum, maximum + 1); a++)
+            int count = rand.Next(minimum, maximum + 1);
+            for (int a = 0; a < count; a++)
             {
                 AddMonster(whichmonster);
             }
