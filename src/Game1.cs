@@ -513,6 +513,8 @@ namespace Cthulhu_Saves_the_World
                         else
                             testvec = SDTVfont.MeasureString(tempstring);
                         int length = 0;
+                        if (firstspot >= myTextBox.text[j].Length) print = 1;
+                        lastspace = firstspot - 1;
                         for (i = firstspot; i < myTextBox.text[j].Length; i++)
                         {
                             if (oldtext[i] == " ") lastspace = i;
@@ -537,6 +539,8 @@ namespace Cthulhu_Saves_the_World
 
 
 
+                        bool nospace = print == 0 && lastspace < firstspot;
+                        if (nospace) lastspace = Math.Max(i, firstspot + 1);
                         //print out the line that fits and store it in a text                        
                         tempstring = "";
                         for (i = firstspot; i < lastspace; i++)
@@ -558,7 +562,7 @@ namespace Cthulhu_Saves_the_World
                         }
                         else
                         {
-                            firstspot = lastspace + 1;
+                            firstspot = nospace ? lastspace : lastspace + 1;
                             count += 1;
                         }
                     }//end of print = 0 while
