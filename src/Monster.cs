@@ -211,7 +211,7 @@ namespace Cthulhu_Saves_the_World
         {
             double MagicResult = 0;
 
-            MagicResult = Will * DefKaja;
+            MagicResult = Will * MDefKaja;
 
             if (HasIndividualEffect(10217)) { MagicResult = 0.9; } //holy mantle
 
