@@ -151,6 +151,26 @@ public class WalkingTests
     }
 
     [Fact]
+    public void TextWithoutASpaceAtTheLineBreakRunsOnToTheNextLine()
+    {
+        host.Run(() =>
+        {
+            Microsoft.Xna.Framework.Graphics.SpriteFont font = host.Field<Microsoft.Xna.Framework.Graphics.SpriteFont>(host.Sys.widescreen ? "font" : "SDTVfont");
+            int width = host.Sys.widescreen ? host.Text.myX2 - host.Text.myX1 - 35 : 492;
+            string scream = "A" + new string('a', 150) + "h!";
+            string wait = "Cthulhu waits";
+            while (font.MeasureString(wait + " ").X <= width)
+                wait += ".";
+            foreach (string text in new[] { scream, wait + " " })
+            {
+                host.Text.Change("", text);
+                host.Call("FitBoxReal");
+                Assert.Equal(text.TrimEnd(), string.Concat(host.Text.line).TrimEnd());
+            }
+        });
+    }
+
+    [Fact]
     public void TheQuitKeyReturnsToTheTitle()
     {
         host.Run(() =>

@@ -96,6 +96,8 @@ namespace Cthulhu_Saves_the_World
                         else
                             temp = SDTVfont.MeasureString(mini2);
                         int measured = 0;
+                        if (endOfString >= myTextBox.text[j].Length) k = 1;
+                        spaceFound = endOfString - 1;
                         for (i = endOfString; i <= myTextBox.text[j].Length - 1; i++)
                         {
                             if (mini[i] == " ")
@@ -120,6 +122,8 @@ namespace Cthulhu_Saves_the_World
                             }
                         }
 
+                        bool nospace = k == 0 && spaceFound < endOfString;
+                        if (nospace) spaceFound = Math.Max(i, endOfString + 1);
                         mini2 = "";
                         for (i = endOfString; i <= spaceFound - 1; i++)
                         {
@@ -142,7 +146,7 @@ namespace Cthulhu_Saves_the_World
                         }
                         else
                         {
-                            endOfString = spaceFound + 1;
+                            endOfString = nospace ? spaceFound : spaceFound + 1;
                             m++;
                         }
                     }
