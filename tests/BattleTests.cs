@@ -166,6 +166,7 @@ public class BattleTests
         host.Run(() =>
         {
             host.StartFight();
+            Assert.True(Battle.escapeable);
             Battle.escapeable = false;
             host.Press(Keys.Enter);
             host.Press(Keys.Up);
