@@ -343,7 +343,7 @@ namespace Cthulhu_Saves_the_World
 		public void DetermineTheInsanityNumber(double numberofinsane)
 		{
 			
-			InsanityBoost = ((double)(numberofinsane / 10.0));
+			InsanityBoost = numberofinsane / 10.0;
 			
 		}
 		
@@ -1770,8 +1770,8 @@ namespace Cthulhu_Saves_the_World
 				
 					ArmorName = "Cell Phone";
 					EquippedBy = "Molly";
-					MagPower = MagPower + (int)((float)((float)Mag + (float)MagPower)/2);
-					AgiPower = AgiPower + (int)((float)((float)Agi + (float)AgiPower)/2);
+					MagPower = MagPower + (Mag + MagPower)/2;
+					AgiPower = AgiPower + (Agi + AgiPower)/2;
 					EquipmentCost = 400;
 					break;
 			} // switch (armornumber)
@@ -2585,7 +2585,7 @@ namespace Cthulhu_Saves_the_World
 			}
 							
 
-			trueagi = (int)Math.Floor((double)(trueagi * effect_boost));
+			trueagi = (int)Math.Floor(trueagi * effect_boost);
 			return trueagi;
 		
 		} // int TrueAgi
@@ -2769,7 +2769,7 @@ namespace Cthulhu_Saves_the_World
 
 			if (Curse != 0) {effect_boost = effect_boost / 2.0f;}
 
-			truemdef = (int)Math.Floor((double)(truemdef * effect_boost));
+			truemdef = (int)Math.Floor(truemdef * effect_boost);
 
 			if (truemdef < 0) {truemdef = 0;}
 			

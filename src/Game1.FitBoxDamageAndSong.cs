@@ -39,7 +39,7 @@ namespace Cthulhu_Saves_the_World
 
                 if (mySys.widescreen)
                 {
-                    maxLineSize = (int)((myTextBox.myY2 - myTextBox.myY1 - 2) / (35));
+                    maxLineSize = (myTextBox.myY2 - myTextBox.myY1 - 2) / 35;
                 }
                 else
                 {

@@ -93,11 +93,11 @@ namespace Cthulhu_Saves_the_World
                         {
                             case 0:
                                 MySettings.volume = Math.Clamp(MySettings.volume + change, 0, 10);
-                                MediaPlayer.Volume = (float)MySettings.volume * 0.1f;
+                                MediaPlayer.Volume = MySettings.volume * 0.1f;
                                 break;
                             case 1:
                                 MySettings.soundeffectvolume = Math.Clamp(MySettings.soundeffectvolume + change, 0, 10);
-                                SoundEffect.MasterVolume = (float)MySettings.soundeffectvolume * 0.1f;
+                                SoundEffect.MasterVolume = MySettings.soundeffectvolume * 0.1f;
                                 break;
                             case 2:
                                 if (MySettings.screenwidth == 1280) MySettings.screenwidth = change > 0 ? 9999 : 640;

@@ -54,7 +54,7 @@ namespace Cthulhu_Saves_the_World
             if (mySys.musicOn && mySys.newSong != mySys.currentsong && !(MySettings.skipbattlemusic && (mySys.mode == "Battle" || mySys.VisualEffect == 3)))
             {
                 MediaPlayer.Play(mySong[mySys.newSong]);
-                MediaPlayer.Volume = (float)MySettings.volume * 0.1f;
+                MediaPlayer.Volume = MySettings.volume * 0.1f;
                 mySys.currentsong = mySys.newSong;
             }
 
